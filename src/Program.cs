@@ -7,8 +7,8 @@ namespace DecToHexIn_TXT {
 		static void Main(string[] args) {
 		    if (args.Length == 0) return;
 
-			StreamWriter sw = new StreamWriter(Path.Combine(Path.GetDirectoryName(args[0]), Path.GetFileNameWithoutExtension(args[0]) + "_hex" + Path.GetExtension(args[0])));
-            StreamReader sr = new StreamReader(args[0]);
+			using StreamWriter sw = new StreamWriter(Path.Combine(Path.GetDirectoryName(args[0]), Path.GetFileNameWithoutExtension(args[0]) + "_hex" + Path.GetExtension(args[0])));
+            using StreamReader sr = new StreamReader(args[0]);
 
             // The first line is a header and is skipped.
             sr.ReadLine();
