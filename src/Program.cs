@@ -24,11 +24,9 @@ namespace DecToHexIn_TXT {
 
             while ((line = sr.ReadLine()) != null)
             {
-                string input = line;
-
-                for (int i = 0; i < input.Length; i++)
+                for (int i = 0; i < line.Length; i++)
                 {
-                    char ch = input[i];
+                    char ch = line[i];
 
                     if (ch != '-')
                     {
