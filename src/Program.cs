@@ -14,12 +14,12 @@ namespace DecToHexIn_TXT {
             sr.ReadLine();
             string line;
 
-            string temp = "";
+            string digits = "";
             string hex = "";
 
             int num = 0;
 
-            List<string> array = new List<string>();
+            List<string> hexValues = new List<string>();
 
 
             while ((line = sr.ReadLine()) != null)
@@ -30,35 +30,35 @@ namespace DecToHexIn_TXT {
 
                     if (ch != '-')
                     {
-                        temp += ch;
+                        digits += ch;
                     }
                     else
                     {
-                        num = Int32.Parse(temp);
+                        num = Int32.Parse(digits);
                         // X2 pads to at least two digits: 10 becomes "$0A, ", 300 becomes "$12C,
                         // ".
                         hex = "$" + num.ToString("X2") + ", ";
-                        array.Add(hex);
-                        temp = "";
+                        hexValues.Add(hex);
+                        digits = "";
                     }
                 }
 
                 // The last value on a line has no trailing dash, so it is converted here. An empty
-                // line or a trailing dash leaves temp empty and Parse throws.
-                num = Int32.Parse(temp);
+                // line or a trailing dash leaves digits empty and Parse throws.
+                num = Int32.Parse(digits);
                 hex = "$" + num.ToString("X2") + ", ";
-                array.Add(hex);
-                temp = "";
+                hexValues.Add(hex);
+                digits = "";
 
 
                 // Each line must yield at least four values, or indexing throws; values past the
                 // fourth are dropped. Output order is first, third, second, fourth.
-                sw.Write(array[0]);
-                sw.Write(array[2]);
-                sw.Write(array[1]);
-                sw.Write(array[3]);
+                sw.Write(hexValues[0]);
+                sw.Write(hexValues[2]);
+                sw.Write(hexValues[1]);
+                sw.Write(hexValues[3]);
 
-                array.Clear();
+                hexValues.Clear();
             }
 
             sw.Close();
